@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using Styx.Crypto.X509Certificates;
 using Styx.Crypto.AX;
 using GS.SCard;
@@ -129,8 +130,9 @@ namespace Styx.AS.Client.Test
 						// Content goes to SignMessage as Base64 of UTF-8. btGetContent_Click and
 						// pageMSign_Enter reverse exactly this encoding.
 						byte[] content1 = Encoding.UTF8.GetBytes(rtbSourceForCms.Text);
-						// The card path passes a null serial number and does not set
-						// IncludeOption, so the value left from an earlier call applies.
+						// The card path passes a null serial number; IncludeOption is set as on
+						// the other paths.
+						ascli.IncludeOption = _includeOption;
 						_sCms = ascli.SignMessage(Convert.ToBase64String(content1), null);
 						if (_sCms != "")
 						{
