@@ -535,18 +535,16 @@ namespace Styx.AS.Client.Test
 			}
 			if (newCms != "")
 			{
-				// The block below runs on success and on failure. After a failure both _sCmsCheck
-				// and the box become empty, and TextChanged then disables view, export and add.
 				_sNewCms = newCms;
 				this.Refresh();
 				prUpdateSignersList();
+				_sCmsCheck = newCms;
+				rtbMultyCms.Text = newCms;
 			}
 			else
 			{
 				MessageBox.Show(ascli.ErrorMsg, "Ошибка");
 			}
-			_sCmsCheck = newCms;
-			rtbMultyCms.Text = newCms;
 		}
 
 		private void lbSigners_SelectedIndexChanged(object sender, EventArgs e)
@@ -579,8 +577,7 @@ namespace Styx.AS.Client.Test
 			if (cert != "")
 			{
 				byte[] b = Convert.FromBase64String(cert);
-				X509Certificate2 xcert = new X509Certificate2();
-				xcert.Import(b);
+				X509Certificate2 xcert = new X509Certificate2(b);
 				if (xcert != null)
 				{
 					X509Certificate2UI.DisplayCertificate(xcert);
@@ -598,14 +595,13 @@ namespace Styx.AS.Client.Test
 			if (certs != null)
 			{
 				X509Certificate2Collection coll = new X509Certificate2Collection();
-				// Each certificate is inserted at its own index, keeping the order in which the
+				// Each certificate is added in turn, keeping the order in which the
 				// component returned them.
 				coll.Capacity = certs.Length;
 				for (int n = 0; n < certs.Length; n++)
 				{
-					X509Certificate2 xcert = new X509Certificate2();
-					xcert.Import(Convert.FromBase64String(certs[n]));
-					coll.Insert(n, xcert);
+					X509Certificate2 xcert = new X509Certificate2(Convert.FromBase64String(certs[n]));
+					coll.Add(xcert);
 				}
 				// The chosen item is ignored; the dialog serves only to display the certificates.
 				X509Certificate2UI.SelectFromCollection
@@ -629,9 +625,8 @@ namespace Styx.AS.Client.Test
 				coll.Capacity = certs.Length;
 				for (int n = 0; n < certs.Length; n++)
 				{
-					X509Certificate2 xcert = new X509Certificate2();
-					xcert.Import(Convert.FromBase64String(certs[n]));
-					coll.Insert(n, xcert);
+					X509Certificate2 xcert = new X509Certificate2(Convert.FromBase64String(certs[n]));
+					coll.Add(xcert);
 				}
 				X509Certificate2UI.SelectFromCollection
 							(coll,
@@ -651,8 +646,7 @@ namespace Styx.AS.Client.Test
 			if (cert != "")
 			{
 				byte[] b = Convert.FromBase64String(cert);
-				X509Certificate2 xcert = new X509Certificate2();
-				xcert.Import(b);
+				X509Certificate2 xcert = new X509Certificate2(b);
 				if (xcert != null)
 				{
 					X509Certificate2UI.DisplayCertificate(xcert);
@@ -670,8 +664,7 @@ namespace Styx.AS.Client.Test
 			if (cert != "")
 			{
 				byte[] b = Convert.FromBase64String(cert);
-				X509Certificate2 xcert = new X509Certificate2();
-				xcert.Import(b);
+				X509Certificate2 xcert = new X509Certificate2(b);
 				if (xcert != null)
 				{
 					X509Certificate2UI.DisplayCertificate(xcert);
@@ -689,8 +682,7 @@ namespace Styx.AS.Client.Test
 			if (cert != "")
 			{
 				byte[] b = Convert.FromBase64String(cert);
-				X509Certificate2 xcert = new X509Certificate2();
-				xcert.Import(b);
+				X509Certificate2 xcert = new X509Certificate2(b);
 				if (xcert != null)
 				{
 					X509Certificate2UI.DisplayCertificate(xcert);
@@ -949,9 +941,8 @@ namespace Styx.AS.Client.Test
 			{
 				for (int n = 0; n < users.Length; n++)
 				{
-					X509Certificate2 usercert = new X509Certificate2();
 					byte[] b = Convert.FromBase64String(users[n]);
-					usercert.Import(b);
+					X509Certificate2 usercert = new X509Certificate2(b);
 					_cmscertscoll.Add(usercert);
 					lbSigners.Items.Add(usercert.GetNameInfo(X509NameType.SimpleName, false));
 				}

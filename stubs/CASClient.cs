@@ -2,6 +2,7 @@
 // the framework's SignedCms and X.509 classes on the current user's certificate stores.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
@@ -38,12 +39,12 @@ namespace Styx.Crypto.AX
 
 		public string SignMessage(string content, string serialNumber, string name, string description)
 		{
-			return Call("", "Ошибка формирования подписи", () => Sign(new SignedCms(new ContentInfo(Convert.FromBase64String(content))), serialNumber, name, description));
+			return Call("", "Ошибка формирования подписи", () => Sign(new SignedCms(new ContentInfo(Convert.FromBase64String(content))), serialNumber, name, description, null));
 		}
 
 		public string SignMessageCertCodepage(string text, string serialNumber, int codepage)
 		{
-			return Call("", "Ошибка формирования подписи", () => Sign(new SignedCms(new ContentInfo(Encoding.GetEncoding(codepage).GetBytes(text))), serialNumber, "", ""));
+			return Call("", "Ошибка формирования подписи", () => Sign(new SignedCms(new ContentInfo(Encoding.GetEncoding(codepage).GetBytes(text))), serialNumber, "", "", null));
 		}
 
 		public string AddCmsSign(string cms, string serialNumber)
@@ -53,7 +54,7 @@ namespace Styx.Crypto.AX
 
 		public string AddCmsSign(string cms, string serialNumber, string name, string description)
 		{
-			return Call("", "Ошибка добавления подписи", () => Sign(Decode(cms), serialNumber, name, description));
+			return Call("", "Ошибка добавления подписи", () => Sign(Decode(cms), serialNumber, name, description, Convert.FromBase64String(cms)));
 		}
 
 		public bool VerifyCms(string cms)
@@ -230,7 +231,8 @@ namespace Styx.Crypto.AX
 			}
 		}
 
-		private string Sign(SignedCms cms, string serialNumber, string name, string description)
+		/// <summary>Signs the document; earlier is the encoding of the document that gets one more signer, else null.</summary>
+		private string Sign(SignedCms cms, string serialNumber, string name, string description, byte[] earlier)
 		{
 			X509Certificate2 cert = null;
 			foreach (X509Certificate2 candidate in Personal())
@@ -257,7 +259,64 @@ namespace Styx.Crypto.AX
 				signer.SignedAttributes.Add(new Pkcs9DocumentDescription(description));
 			}
 			cms.ComputeSignature(signer);
-			return Convert.ToBase64String(cms.Encode());
+			byte[] encoded = cms.Encode();
+			if (earlier != null)
+			{
+				// The framework sorts the signers as DER sorts a SET OF; the component keeps them in the order they
+				// signed: those of the earlier document, then the new one.
+				int start;
+				List<byte[]> added = SignerInfos(encoded, out start);
+				List<byte[]> ordered = SignerInfos(earlier, out int ignored);
+				foreach (byte[] old in ordered)
+				{
+					added.RemoveAt(added.FindIndex(s => s.SequenceEqual(old)));
+				}
+				ordered.AddRange(added);
+				ordered.SelectMany(s => s).ToArray().CopyTo(encoded, start);
+			}
+			return Convert.ToBase64String(encoded);
+		}
+
+		/// <summary>The encoded SignerInfos of a document, and where the first of them starts.</summary>
+		private static List<byte[]> SignerInfos(byte[] cms, out int start)
+		{
+			// ContentInfo { contentType, [0] SignedData { version, digestAlgorithms, encapContentInfo, [0] certificates,
+			// [1] crls, signerInfos } }
+			int pos = Content(cms, 0, out int end);
+			Content(cms, pos, out pos);
+			pos = Content(cms, Content(cms, pos, out end), out end);
+			int last = pos;
+			while (pos < end)
+			{
+				last = pos;
+				Content(cms, pos, out pos);
+			}
+			List<byte[]> signers = new List<byte[]>();
+			start = pos = Content(cms, last, out end);
+			while (pos < end)
+			{
+				int from = pos;
+				Content(cms, pos, out pos);
+				signers.Add(cms.Skip(from).Take(pos - from).ToArray());
+			}
+			return signers;
+		}
+
+		/// <summary>Where the content of the DER element at pos starts, and (end) the position after the element.</summary>
+		private static int Content(byte[] der, int pos, out int end)
+		{
+			int length = der[pos + 1];
+			pos += 2;
+			if (length > 0x80)
+			{
+				int count = length & 0x7F;
+				for (length = 0; count > 0; count--)
+				{
+					length = (length << 8) | der[pos++];
+				}
+			}
+			end = pos + length;
+			return pos;
 		}
 
 		private string Find(string storeName, string value, int findMode)

@@ -131,11 +131,17 @@ namespace Styx.AS.Client.Test.Tests
 			OnUi(() => Get<ComboBox>(comboBox).SelectedIndex = index);
 		}
 
-		/// <summary>
-		/// Calls mainForm's handler; the modal dialogs it opens get the answers in order. A dialog with no answer left,
-		/// or one still open 20 s after it came, is closed and fails the call.
-		/// </summary>
+		/// <summary>Calls mainForm's handler, as a click on its control does.</summary>
 		public void Click(string handler, params Action<Form>[] answers)
+		{
+			Do(() => typeof(mainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty }), answers);
+		}
+
+		/// <summary>
+		/// Does what a person does, on the UI thread; the modal dialogs it opens get the answers in order. A dialog with
+		/// no answer left, or one still open 20 s after it came, is closed and fails the call.
+		/// </summary>
+		public void Do(Action action, params Action<Form>[] answers)
 		{
 			OnUi(() =>
 			{
@@ -174,10 +180,10 @@ namespace Styx.AS.Client.Test.Tests
 						}
 					};
 					timer.Start();
-					typeof(mainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
+					action();
 				}
-				Assert.Empty(errors);
-				Assert.True(queue.Count == 0, queue.Count + " dialog(s) expected but not shown by " + handler);
+				Assert.True(errors.Count == 0, string.Join("\n", errors));
+				Assert.True(queue.Count == 0, queue.Count + " dialog(s) expected but not shown");
 				return 0;
 			});
 		}
