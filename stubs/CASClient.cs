@@ -330,6 +330,10 @@ namespace Styx.Crypto.AX
 				{
 					key = value == "" ? DateTime.Now : DateTime.Parse(value);
 				}
+				else if (type == X509FindType.FindByKeyUsage)
+				{
+					key = Enum.Parse(typeof(X509KeyUsageFlags), value, true);
+				}
 				X509Store store = Open(storeName);
 				X509Certificate2Collection found = store.Certificates.Find(type, key, false);
 				store.Close();

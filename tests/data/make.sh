@@ -4,7 +4,8 @@ set -e
 cd "$(dirname "$0")"
 ext="keyUsage=digitalSignature,nonRepudiation,keyEncipherment
 subjectKeyIdentifier=hash"
-openssl req -x509 -newkey rsa:2048 -nodes -keyout root.key -out root.pem -days 7300 -utf8 -subj "/C=RU/O=Styx Test/CN=Styx Test Root"
+openssl req -x509 -newkey rsa:2048 -nodes -keyout root.key -out root.pem -days 7300 -utf8 -subj "/C=RU/O=Styx Test/CN=Styx Test Root" \
+	-addext "keyUsage=keyCertSign,cRLSign"
 for u in "user1:USR-1:Иванов Иван" "user2:USR-2:Петров Пётр"; do
 	IFS=: read n uid cn <<END
 $u
