@@ -199,6 +199,16 @@ namespace Styx.AS.Client.Test.Tests
 			return Text("rtbCms");
 		}
 
+		/// <summary>Job 7 with a name and description, then the second signer added on the МультиЭЦП tab (job 12).</summary>
+		public void TwoSigners()
+		{
+			CreateDocument("Иванов", "Договор", "Договор №1", "Поставка");
+			Click("pageMSign_Enter");
+			Type("tbName", "Акт");
+			Type("tbDescription", "Приёмка");
+			Click("btAddSign_Click", Pick("Петров"));
+		}
+
 		private static string MessageText(Form dialog)
 		{
 			FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -21,16 +21,6 @@ namespace Styx.AS.Client.Test.Tests
 			return Bench.OnUi(() => new ListBox.ObjectCollection(new ListBox(), _bench.Get<ListBox>("lbSigners").Items).Cast<string>().ToArray());
 		}
 
-		/// <summary>Job 7, then the second signer added on the МультиЭЦП tab (job 12).</summary>
-		private void TwoSigners()
-		{
-			_bench.CreateDocument("Иванов", "Договор", "Договор №1", "Поставка");
-			_bench.Click("pageMSign_Enter");
-			_bench.Type("tbName", "Акт");
-			_bench.Type("tbDescription", "Приёмка");
-			_bench.Click("btAddSign_Click", Bench.Pick("Петров"));
-		}
-
 		[Fact]
 		public void EnteringTheTabShowsTheDocumentContentAndSigners()
 		{
@@ -44,7 +34,7 @@ namespace Styx.AS.Client.Test.Tests
 		[Fact]
 		public void AddingASignatureAddsASigner()
 		{
-			TwoSigners();
+			_bench.TwoSigners();
 			Assert.Equal(new[] { "Иванов Иван", "Петров Пётр" }, Signers());
 			Assert.Equal(_bench.Text("rtbMultyCms"), _bench.Get<string>("_sCmsCheck"));
 			_bench.Click("btVerifyCms_Click");
@@ -74,7 +64,7 @@ namespace Styx.AS.Client.Test.Tests
 		[Fact]
 		public void ClickingASignerShowsItsCertificate()
 		{
-			TwoSigners();
+			_bench.TwoSigners();
 			_bench.Do(() => _bench.Get<ListBox>("lbSigners").SelectedIndex = 1, Bench.Shown("Петров Пётр"));
 		}
 
@@ -91,7 +81,7 @@ namespace Styx.AS.Client.Test.Tests
 		[Fact]
 		public void GetCmsCertificateSignShowsTheLastSigner()
 		{
-			TwoSigners();
+			_bench.TwoSigners();
 			_bench.Click("btCert_Click", Bench.Shown("Петров Пётр"));
 		}
 
@@ -106,7 +96,7 @@ namespace Styx.AS.Client.Test.Tests
 		[Fact]
 		public void GetCmsUserCertificatesListsTheSigners()
 		{
-			TwoSigners();
+			_bench.TwoSigners();
 			_bench.Click("btGetCmsUserCertificates_Click", Bench.List("Иванов Иван", "Петров Пётр"));
 		}
 	}
