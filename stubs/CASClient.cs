@@ -264,8 +264,7 @@ namespace Styx.Crypto.AX
 			{
 				// The framework sorts the signers as DER sorts a SET OF; the component keeps them in the order they
 				// signed: those of the earlier document, then the new one.
-				int start;
-				List<byte[]> added = SignerInfos(encoded, out start);
+				List<byte[]> added = SignerInfos(encoded, out int start);
 				List<byte[]> ordered = SignerInfos(earlier, out int ignored);
 				foreach (byte[] old in ordered)
 				{

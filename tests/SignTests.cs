@@ -58,7 +58,7 @@ namespace Styx.AS.Client.Test.Tests
 			_bench.Click("btSignMessage_Click", Bench.Pick("Петров"));
 			string document = _bench.Text("rtbRemoteCms");
 			Assert.Equal("Платёж 1", Content(document));
-			Assert.Contains("USR-2", _bench.Get<CASClient>("ascli").CBRUGetCmsUserId(document));
+			Assert.Equal("USR-2", _bench.Get<CASClient>("ascli").CBRUGetCmsUserId(document));
 			Assert.True(_bench.Get<Button>("btViewCms").Enabled);
 		}
 
