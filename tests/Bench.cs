@@ -21,6 +21,8 @@ namespace Styx.AS.Client.Test.Tests
 	public class Bench : IDisposable
 	{
 		public static readonly string Temp = Path.Combine(Path.GetTempPath(), "styx-tests-" + Guid.NewGuid().ToString("N"));
+		/// <summary>tests/data beside the test assembly (its CodeBase: the runner loads a shadow copy).</summary>
+		public static readonly string Data = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Bench).Assembly.CodeBase).LocalPath), "data");
 		private static readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
 		private readonly mainForm _form;
 
@@ -28,16 +30,15 @@ namespace Styx.AS.Client.Test.Tests
 		{
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Temp);
 			Environment.SetEnvironmentVariable("SCARD_READERS", null);
-			string data = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Bench).Assembly.CodeBase).LocalPath), "data");
 			foreach (string user in new[] { "user1", "user2", "other" })
 			{
-				Run("certmgr", "-add -c -p test My " + Path.Combine(data, user + ".pfx"));
-				Run("certmgr", "-importKey -c -p test My " + Path.Combine(data, user + ".pfx"));
+				Run("certmgr", "-add -c -p test My " + Path.Combine(Data, user + ".pfx"));
+				Run("certmgr", "-importKey -c -p test My " + Path.Combine(Data, user + ".pfx"));
 			}
 			// The root stands in My too, without its key; "other" is also an address-book (encryption) certificate.
-			Run("certmgr", "-add -c My " + Path.Combine(data, "root.cer"));
-			Run("certmgr", "-add -c Trust " + Path.Combine(data, "root.cer"));
-			Run("certmgr", "-add -c -p test AddressBook " + Path.Combine(data, "other.pfx"));
+			Run("certmgr", "-add -c My " + Path.Combine(Data, "root.cer"));
+			Run("certmgr", "-add -c Trust " + Path.Combine(Data, "root.cer"));
+			Run("certmgr", "-add -c -p test AddressBook " + Path.Combine(Data, "other.pfx"));
 			Run("ln", "-s My " + Path.Combine(Temp, ".mono", "certs", "MY"));
 			Thread ui = new Thread(() =>
 			{

@@ -9,7 +9,7 @@ namespace Styx.AS.Client.Test.Tests
 	public class CertificateTests : IDisposable
 	{
 		private readonly Bench _bench = new Bench();
-		private readonly X509Certificate2 _ivanov = new X509Certificate2(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Bench).Assembly.CodeBase).LocalPath), "data", "user1.pfx"), "test");
+		private readonly X509Certificate2 _ivanov = new X509Certificate2(Path.Combine(Bench.Data, "user1.pfx"), "test");
 
 		public void Dispose()
 		{
