@@ -165,19 +165,24 @@ namespace Styx.AS.Client.Test.Tests
 								continue;
 							}
 							seen[dialog] = DateTime.Now;
-							try
+							// Answered after this tick, so that the timer goes on with a dialog that the answer itself opens.
+							Action<Form> answer = queue.Count == 0 ? null : queue.Dequeue();
+							dialog.BeginInvoke((Action)(() =>
 							{
-								if (queue.Count == 0)
+								try
 								{
-									throw new InvalidOperationException("a dialog nobody expected: " + dialog.Text + " " + MessageText(dialog));
+									if (answer == null)
+									{
+										throw new InvalidOperationException("a dialog nobody expected: " + dialog.Text + " " + MessageText(dialog));
+									}
+									answer(dialog);
 								}
-								queue.Dequeue()(dialog);
-							}
-							catch (Exception ex)
-							{
-								errors.Add(ex.Message);
-								dialog.Close();
-							}
+								catch (Exception ex)
+								{
+									errors.Add(ex.Message);
+									dialog.Close();
+								}
+							}));
 						}
 					};
 					timer.Start();
@@ -262,12 +267,16 @@ namespace Styx.AS.Client.Test.Tests
 			return Look(dialog => Assert.Contains(fragment, dialog.Controls.OfType<TextBox>().Single().Text));
 		}
 
-		/// <summary>Mono's file dialog: types the path into its file name box and clicks Open or Save.</summary>
+		/// <summary>
+		/// Mono's file dialog: types the path into its file name box and clicks Open or Save. The dialog opens in the
+		/// path's folder, not in the last folder that Mono keeps in the user's ~/.mono, which may be gone.
+		/// </summary>
 		public Action<Form> File(string dialogField, string path)
 		{
+			FileDialog fileDialog = Get<FileDialog>(dialogField);
+			fileDialog.InitialDirectory = Path.GetDirectoryName(path);
 			return dialog =>
 			{
-				FileDialog fileDialog = Get<FileDialog>(dialogField);
 				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
 				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).PerformClick();
 			};
