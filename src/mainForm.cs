@@ -559,13 +559,22 @@ namespace Styx.AS.Client.Test
 
 		private void btExport_Click(object sender, EventArgs e)
 		{
-			saveFileDialog.ShowDialog();
-			if (saveFileDialog.FileName != "")
+			if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
 			{
+				// The Base64 document shown is written as binary bytes, not as text. Text that is
+				// not Base64 is reported before the file is created.
+				byte[] b;
+				try
+				{
+					b = Convert.FromBase64String(rtbMultyCms.Text);
+				}
+				catch (FormatException)
+				{
+					MessageBox.Show("Документ не в кодировке Base64", "Ошибка");
+					return;
+				}
 				// Create the file, or overwrite if the file exists.
 				FileStream fs = (FileStream)saveFileDialog.OpenFile();
-				// The stored Base64 document is written as binary bytes, not as text.
-				byte[] b = Convert.FromBase64String(_sCmsCheck);
 				fs.Write(b, 0, b.Length);
 				fs.Close();
 			}

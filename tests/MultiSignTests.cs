@@ -79,6 +79,23 @@ namespace Styx.AS.Client.Test.Tests
 		}
 
 		[Fact]
+		public void ExportWritesTheDocumentShownAndNoFileOnCancelOrTextThatIsNotBase64()
+		{
+			string document = _bench.CreateDocument("Иванов", "Договор");
+			_bench.CreateDocument("Петров", "Акт");
+			_bench.Type("rtbMultyCms", document);
+			string path = Path.Combine(Bench.Temp, Guid.NewGuid() + ".p7m");
+			_bench.Click("btExport_Click", _bench.File("saveFileDialog", path));
+			Assert.Equal(Convert.FromBase64String(document), File.ReadAllBytes(path));
+			File.Delete(path);
+			_bench.Click("btExport_Click", Bench.Cancel);
+			Assert.False(File.Exists(path));
+			_bench.Do(() => _bench.Get<RichTextBox>("rtbMultyCms").Text = "!", Bench.Message("Ошибка"), Bench.Message("Ошибка"));
+			_bench.Click("btExport_Click", _bench.File("saveFileDialog", path), Bench.Message("Ошибка", "Base64"));
+			Assert.False(File.Exists(path));
+		}
+
+		[Fact]
 		public void GetCmsCertificateSignShowsTheLastSigner()
 		{
 			_bench.TwoSigners();
