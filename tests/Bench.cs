@@ -121,10 +121,10 @@ namespace Styx.AS.Client.Test.Tests
 			return OnUi(() => Get<Control>(control).Text);
 		}
 
-		/// <summary>Types the text into the control, as a person does.</summary>
-		public void Type(string control, string text)
+		/// <summary>Types the text into the control, as a person does; the dialogs it opens get the answers, as in Do.</summary>
+		public void Type(string control, string text, params Action<Form>[] answers)
 		{
-			OnUi(() => Get<Control>(control).Text = text);
+			Do(() => Get<Control>(control).Text = text, answers);
 		}
 
 		public void Select(string comboBox, int index)

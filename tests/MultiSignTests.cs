@@ -90,7 +90,7 @@ namespace Styx.AS.Client.Test.Tests
 			File.Delete(path);
 			_bench.Click("btExport_Click", Bench.Cancel);
 			Assert.False(File.Exists(path));
-			_bench.Do(() => _bench.Get<RichTextBox>("rtbMultyCms").Text = "!", Bench.Message("Ошибка"), Bench.Message("Ошибка"));
+			_bench.Type("rtbMultyCms", "!", Bench.Message("Ошибка"), Bench.Message("Ошибка"));
 			_bench.Click("btExport_Click", _bench.File("saveFileDialog", path), Bench.Message("Ошибка", "Base64"));
 			Assert.False(File.Exists(path));
 		}
