@@ -229,7 +229,7 @@ namespace Styx.AS.Client.Test
 
 		private void btViewCms_Click(object sender, EventArgs e)
 		{
-			viewcontainerForm fr = new viewcontainerForm(_sCms, 0);
+			viewcontainerForm fr = new viewcontainerForm(_sCms, (int)CmsType.CmsSigned);
 			fr.ShowDialog();
 		}
 
@@ -355,7 +355,7 @@ namespace Styx.AS.Client.Test
 
 		private void btViewCheck_Click(object sender, EventArgs e)
 		{
-			viewcontainerForm fr = new viewcontainerForm(_sCmsCheck, 0);
+			viewcontainerForm fr = new viewcontainerForm(_sCmsCheck, (int)CmsType.CmsSigned);
 			fr.ShowDialog();
 		}
 
@@ -513,7 +513,7 @@ namespace Styx.AS.Client.Test
 
 		private void btViewMultySign_Click(object sender, EventArgs e)
 		{
-			viewcontainerForm fr = new viewcontainerForm(rtbMultyCms.Text, 0);
+			viewcontainerForm fr = new viewcontainerForm(rtbMultyCms.Text, (int)CmsType.CmsSigned);
 			fr.ShowDialog();
 		}
 
