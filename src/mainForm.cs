@@ -129,11 +129,11 @@ namespace Styx.AS.Client.Test
 						card.Connect(curreader);
 						// Content goes to SignMessage as Base64 of UTF-8. btGetContent_Click and
 						// pageMSign_Enter reverse exactly this encoding.
-						byte[] content1 = Encoding.UTF8.GetBytes(rtbSourceForCms.Text);
+						byte[] content = Encoding.UTF8.GetBytes(rtbSourceForCms.Text);
 						// The card path passes a null serial number; IncludeOption is set as on
 						// the other paths.
 						ascli.IncludeOption = _includeOption;
-						_sCms = ascli.SignMessage(Convert.ToBase64String(content1), null);
+						_sCms = ascli.SignMessage(Convert.ToBase64String(content), null);
 						if (_sCms != "")
 						{
 							rtbRemoteCms.Text = _sCms;
@@ -158,14 +158,14 @@ namespace Styx.AS.Client.Test
 				card.Disconnect();
 				card.ReleaseContext();
 			}
-			X509Certificate2 signerCert1 = SelectCertificate();
-			if (signerCert1 != null)
+			X509Certificate2 signerCert = SelectCertificate();
+			if (signerCert != null)
 			{
 				byte[] content = Encoding.UTF8.GetBytes(rtbSourceForCms.Text);
 				// IncludeOption is set just before each sign call so the current cbIncludeOption
 				// choice applies.
 				ascli.IncludeOption = _includeOption;
-				_sCms = ascli.SignMessage(Convert.ToBase64String(content), signerCert1.SerialNumber);
+				_sCms = ascli.SignMessage(Convert.ToBase64String(content), signerCert.SerialNumber);
 				if (_sCms != "")
 				{
 					rtbRemoteCms.Text = _sCms;
@@ -200,13 +200,13 @@ namespace Styx.AS.Client.Test
 				return ;
 			}
 
-			X509Certificate2 signerCert1 = SelectCertificate();
-			if (signerCert1 != null)
+			X509Certificate2 signerCert = SelectCertificate();
+			if (signerCert != null)
 			{
 				ascli.IncludeOption = _includeOption;
 				// This variant takes the raw text plus a codepage number instead of Base64
 				// content.
-				_sCms = ascli.SignMessageCertCodepage(rtbSourceForCms.Text, signerCert1.SerialNumber, cp);
+				_sCms = ascli.SignMessageCertCodepage(rtbSourceForCms.Text, signerCert.SerialNumber, cp);
 				if (_sCms != "")
 				{
 					rtbRemoteCms.Text = _sCms;
