@@ -194,7 +194,7 @@ namespace Styx.AS.Client.Test.Tests
 			});
 		}
 
-		/// <summary>Job 7: chooses the certificate, enters the text, name and description, and creates the document.</summary>
+		/// <summary>On the Проверка tab: chooses the certificate, enters the text, name and description, and creates the document.</summary>
 		public string CreateDocument(string signer, string text, string name = "", string description = "")
 		{
 			Click("btCertificate_Click", Pick(signer));
@@ -205,7 +205,7 @@ namespace Styx.AS.Client.Test.Tests
 			return Text("rtbCms");
 		}
 
-		/// <summary>Job 7 with a name and description, then the second signer added on the МультиЭЦП tab (job 12).</summary>
+		/// <summary>CreateDocument with a name and description, then the second signer added on the МультиЭЦП tab.</summary>
 		public void TwoSigners()
 		{
 			CreateDocument("Иванов", "Договор", "Договор №1", "Поставка");

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Styx.AS.Client.Test.Tests
 {
-	/// <summary>Jobs 18–21 and 27: certificates from the stores, their serial number, fields, trust and parameters.</summary>
+	/// <summary>Certificates from the stores, their serial number, fields, trust and parameters.</summary>
 	public class CertificateTests : IDisposable
 	{
 		private readonly Bench _bench = new Bench();

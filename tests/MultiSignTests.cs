@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Styx.AS.Client.Test.Tests
 {
-	/// <summary>Jobs 11–17: the МультиЭЦП tab and the document group of the Сертификаты tab.</summary>
+	/// <summary>The МультиЭЦП tab and the document group of the Сертификаты tab.</summary>
 	public class MultiSignTests : IDisposable
 	{
 		private readonly Bench _bench = new Bench();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Styx.AS.Client.Test.Tests
 {
-	/// <summary>Jobs 1–10: start, Init, signing, the document view, the check document, VerifyCms and the content.</summary>
+	/// <summary>Start, Init, signing, the document view, the check document, VerifyCms and the content.</summary>
 	public class SignTests : IDisposable
 	{
 		private readonly Bench _bench = new Bench();

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Styx.AS.Client.Test.Tests
 {
-	/// <summary>Jobs 22–26: the signers' user IDs, signing times, names and descriptions, in signer order.</summary>
+	/// <summary>The signers' user IDs, signing times, names and descriptions, in signer order.</summary>
 	public class UserIdTests : IDisposable
 	{
 		private readonly Bench _bench = new Bench();
