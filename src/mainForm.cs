@@ -574,7 +574,7 @@ namespace Styx.AS.Client.Test
 					return;
 				}
 				// Create the file, or overwrite if the file exists.
-				FileStream fs = (FileStream)saveFileDialog.OpenFile();
+				Stream fs = saveFileDialog.OpenFile();
 				fs.Write(b, 0, b.Length);
 				fs.Close();
 			}
