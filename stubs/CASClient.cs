@@ -322,8 +322,8 @@ namespace Styx.Crypto.AX
 		{
 			return Call("", "Сертификат не найден", () =>
 			{
-				// cbFindMode lists X509FindType in its order but skips FindByExtension (12).
-				X509FindType type = (X509FindType)(findMode < 12 ? findMode : findMode + 1);
+				// cbFindMode lists X509FindType in its order but skips FindByExtension.
+				X509FindType type = (X509FindType)(findMode < (int)X509FindType.FindByExtension ? findMode : findMode + 1);
 				object key = value;
 				if (type == X509FindType.FindByTimeValid || type == X509FindType.FindByTimeNotYetValid || type == X509FindType.FindByTimeExpired)
 				{
